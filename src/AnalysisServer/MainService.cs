@@ -20,8 +20,7 @@ namespace Pegasus.Backend.Services.AnalysisServer
 		{
 			base.RegisterAndRunEngines();
 			_container.RegisterType<IEngineModule, AnalysisEngineModule>("Analysis Engine");
-			var engines = _container.ResolveAll<IEngineModule>().ToList();
-			ConfigureBusControlWithRetry(engines);
+			ConfigureBusControlWithRetry(_container.ResolveAll<IEngineModule>().ToList());
 
 			var analysisEngine = new AnalysisEngineModule(_container);
 			analysisEngine.Initialize();
